@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameManager : MonoBehaviour {
+	//seconds the fight's AI waits between attack turns
+	public float MaxTicketTimer;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class rotatearound : MonoBehaviour {
+	public float speed;
+
+	void Update () {
+		transform.Rotate (Vector3.up * speed * Time.deltaTime);
+	}
+}
