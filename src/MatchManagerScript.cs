@@ -735,8 +735,7 @@ public class MatchManagerScript : MonoBehaviour {
 		crossads.SetActive (true);
 	}
 	public bool checkpopupdisplay(){
-		int a = Random.Range (0, 50);
-		if (a % 2 == 0) {
+		if (Random.Range (0, 50) % 2 == 0) {
 			return true;
 		}
 		return false;
