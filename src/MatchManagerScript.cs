@@ -128,7 +128,7 @@ public class MatchManagerScript : MonoBehaviour {
 	void Update () {
 		
 	}
-	//Menu related funtions
+	//Menu related functions
 	public void MainMenu(){
 		ratingoff ();
 		settings.SetActive (false);
@@ -451,7 +451,7 @@ public class MatchManagerScript : MonoBehaviour {
 		LevelUI [levelcount].SetActive (true);
 	}
 
-	//selecteetion of player
+	//selection of player
 	public void playerselected(){
 		foreach (GameObject go in Wrestlers) {
 			go.SetActive (false);
